@@ -3,7 +3,7 @@ namespace CoContraVariance
     // Base class.
     public class Animal
     {
-        public virtual void Eat() { }
+        public virtual void Eat() { System.Console.WriteLine(GetType().Name + " eats."); }
     }
     // Derived class.
     public class Giraffe : Animal

@@ -35,6 +35,10 @@ namespace CoContraVariance
         /// different subclass into myZoo throws, so only reads are safe for every caller.
         /// </summary>
         public static void ModifyStuff(Animal[] myZoo) {
+            foreach (Animal animal in myZoo)
+            {
+                animal.Eat();
+            }
         }
     }
 }
