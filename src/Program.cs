@@ -23,7 +23,7 @@ namespace CoContraVariance
             // a Giraffe into it now would throw ArrayTypeMismatchException at run time.
             Turtle[] turtleGang = new Turtle[5] { new Turtle(), new Turtle(), new Turtle(), new Turtle(), new Turtle()};
             //Implicit conversion to base type array.
-            animalArray = turtleGang; ;
+            animalArray = turtleGang;
 
             // Pass the array with 5 turtles as an array of animals.
             ModifyStuff(animalArray);
